@@ -11,7 +11,6 @@ namespace WinContactConveter
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using Redemption;
-    using Contacts;
     using Microsoft.Win32;
     using System.Threading;
 
@@ -244,6 +243,7 @@ namespace WinContactConveter
                     StoreName = "OtlkExp" + DateTime.Now.ToString();
                     StoreName = StoreName.Replace(":", "");
                     StoreName = StoreName.Replace(" ", "");
+                    StoreName = StoreName.Replace("/", "");
                     Newpath = MessageFilePath + "\\" + StoreName + ".PST";
                     if (RedemptionObject.LoggedOn)
                     {

@@ -77,9 +77,8 @@ namespace WinContactConveter
             if (Head == null) return false;
             else
             {
-                ContactDetails Temp = Head.Next;
-                Head.Next = Temp.Next;
-                _count--;
+                Head = null;
+                _count = 0;
                 return true;
             }
 
