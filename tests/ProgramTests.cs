@@ -110,7 +110,7 @@ namespace WinContactConveter.Tests
             string shown = null;
             Driving(() => Click(form, "AboutMenuItem_Click"), On("AboutForm", f => shown = string.Join(" ", Controls(f).Select(c => c.Text))), Press("AboutForm", "OK"));
 
-            Assert.That(shown, Does.Contain("Phone Contact Convertor").And.Contain("Version"));
+            Assert.That(shown, Does.Contain("Phone Contact Convertor").And.Match(@"Version \d+\.\d+"));
             Assert.That(form.Enabled, Is.True);
         }
 

@@ -14,7 +14,7 @@ namespace AboutDialog
         public AboutForm()
         {
             InitializeComponent();
-            this.ProductLabel.Text = "Phone Contact Convertor" + Environment.NewLine + "Version " + Application.ProductVersion;
+            this.ProductLabel.Text = "Phone Contact Convertor" + Environment.NewLine + "Version " + typeof(AboutForm).Assembly.GetName().Version;
         }
 
         private void OkButton_Click(object sender, EventArgs e)

@@ -70,6 +70,11 @@ namespace Redemption
             {
                 dialog.Description = Convert.ToString(caption);
                 dialog.SelectedPath = this.profile;
+                if (this.profile.StartsWith(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)))
+                {
+                    // Mono's folder browser shows no hidden folder, such as the one that holds this: start there.
+                    dialog.RootFolder = Environment.SpecialFolder.LocalApplicationData;
+                }
                 if (dialog.ShowDialog() != DialogResult.OK)
                 {
                     return null;
