@@ -102,10 +102,7 @@ namespace Redemption
             lines.Add("N:" + Join(this.LastName, this.FirstName, this.MiddleName, this.Title, this.Suffix));
             lines.Add("FN:" + Escape(this.FullName));
             Add(lines, "NICKNAME:", this.NickName);
-            if (!string.IsNullOrEmpty(this.CompanyName + this.Department))
-            {
-                lines.Add("ORG:" + Join(this.CompanyName, this.Department));
-            }
+            Add(lines, "ORG:", this.CompanyName, this.Department);
             Add(lines, "TITLE:", this.JobTitle);
             Add(lines, "ROLE:", this.Profession);
             Add(lines, "TEL;TYPE=CELL:", this.MobileTelephoneNumber);
@@ -114,14 +111,8 @@ namespace Redemption
             Add(lines, "TEL;TYPE=WORK,VOICE:", this.BusinessTelephoneNumber);
             Add(lines, "TEL;TYPE=WORK,FAX:", this.BusinessFaxNumber);
             Add(lines, "TEL;TYPE=PAGER:", this.PagerNumber);
-            if (!string.IsNullOrEmpty(this.HomeAddressStreet + this.HomeAddressCity + this.HomeAddressState + this.HomeAddressPostalCode + this.HomeAddressCountry + this.HomeAddressPostOfficeBox))
-            {
-                lines.Add("ADR;TYPE=HOME:" + Join(this.HomeAddressPostOfficeBox, "", this.HomeAddressStreet, this.HomeAddressCity, this.HomeAddressState, this.HomeAddressPostalCode, this.HomeAddressCountry));
-            }
-            if (!string.IsNullOrEmpty(this.BusinessAddressStreet + this.BusinessAddressCity + this.BusinessAddressState + this.BusinessAddressPostalCode + this.BusinessAddressCountry + this.BusinessAddressPostOfficeBox))
-            {
-                lines.Add("ADR;TYPE=WORK:" + Join(this.BusinessAddressPostOfficeBox, "", this.BusinessAddressStreet, this.BusinessAddressCity, this.BusinessAddressState, this.BusinessAddressPostalCode, this.BusinessAddressCountry));
-            }
+            Add(lines, "ADR;TYPE=HOME:", this.HomeAddressPostOfficeBox, "", this.HomeAddressStreet, this.HomeAddressCity, this.HomeAddressState, this.HomeAddressPostalCode, this.HomeAddressCountry);
+            Add(lines, "ADR;TYPE=WORK:", this.BusinessAddressPostOfficeBox, "", this.BusinessAddressStreet, this.BusinessAddressCity, this.BusinessAddressState, this.BusinessAddressPostalCode, this.BusinessAddressCountry);
             Add(lines, "EMAIL;TYPE=INTERNET:", this.Email1Address);
             Add(lines, "EMAIL;TYPE=INTERNET:", this.Email2Address);
             Add(lines, "EMAIL;TYPE=INTERNET:", this.Email3Address);
@@ -132,11 +123,14 @@ namespace Redemption
             return lines;
         }
 
-        private static void Add(List<string> lines, string property, string value)
+        /// <summary>
+        /// Adds the property where any of its parts has a value; several parts are joined by ";".
+        /// </summary>
+        private static void Add(List<string> lines, string property, params string[] parts)
         {
-            if (!string.IsNullOrEmpty(value))
+            if (parts.Any(p => !string.IsNullOrEmpty(p)))
             {
-                lines.Add(property + Escape(value));
+                lines.Add(property + Join(parts));
             }
         }
 
