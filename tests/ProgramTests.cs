@@ -45,7 +45,6 @@ namespace WinContactConveter.Tests
 
             Assert.That(form.Text, Is.EqualTo("Phone Contact Convertor - Trial Version (10 Contacts)"));
             Assert.That(form.Enabled, Is.True);
-            Driving(form.Close, Answer("exit", "Yes"));
         }
 
         [Test]

@@ -79,10 +79,10 @@ namespace Redemption
                 {
                     return null;
                 }
+                string picked = dialog.SelectedPath.TrimEnd(Path.DirectorySeparatorChar);
                 foreach (RDOStore store in this.stores)
                 {
                     string root = store.IPMRootFolder.Path;
-                    string picked = dialog.SelectedPath.TrimEnd(Path.DirectorySeparatorChar);
                     if (picked == root || picked.StartsWith(root + Path.DirectorySeparatorChar))
                     {
                         return this.Walk(store, picked.Substring(root.Length).Split(Path.DirectorySeparatorChar));
