@@ -10,64 +10,44 @@ namespace Microsoft.Communications.Contacts
     {
         internal const string Namespace = "http://schemas.microsoft.com/Contact";
 
-        private readonly XmlDocument document = new XmlDocument();
-        private readonly XmlNamespaceManager namespaces;
-
+        /// <summary>
+        /// Reads the file once; its entries are then found by label without reading it again.
+        /// </summary>
         internal Contact(string path)
         {
-            this.document.Load(path);
-            this.namespaces = new XmlNamespaceManager(this.document.NameTable);
-            this.namespaces.AddNamespace("c", Namespace);
+            XmlDocument document = new XmlDocument();
+            document.Load(path);
+            XmlNamespaceManager namespaces = new XmlNamespaceManager(document.NameTable);
+            namespaces.AddNamespace("c", Namespace);
+            Func<string, List<XmlElement>> select = p => document.DocumentElement.SelectNodes(p, namespaces).Cast<XmlElement>().ToList();
+            this.Names = new LabeledCollection<Name>(select("c:NameCollection/c:Name"), e => new Name(e));
+            this.Addresses = new LabeledCollection<PhysicalAddress>(select("c:PhysicalAddressCollection/c:PhysicalAddress"), e => new PhysicalAddress(e));
+            this.Positions = new LabeledCollection<Position>(select("c:PositionCollection/c:Position"), e => new Position(e));
+            this.PhoneNumbers = new LabeledCollection<PhoneNumber>(select("c:PhoneNumberCollection/c:PhoneNumber"), e => new PhoneNumber(e));
+            this.EmailAddresses = new LabeledCollection<EmailAddress>(select("c:EmailAddressCollection/c:EmailAddress"), e => new EmailAddress(e));
+            this.Photos = new LabeledCollection<Photo>(select("c:PhotoCollection/c:Photo"), e => new Photo(e));
+            this.Urls = new LabeledCollection<Uri>(select("c:UrlCollection/c:Url"), e => e == null ? null : new Uri(new ContactEntry(e)["Value"], UriKind.RelativeOrAbsolute));
+            this.Notes = new ContactEntry(document.DocumentElement)["Notes"];
         }
 
-        public LabeledCollection<Name> Names
-        {
-            get { return this.Collection("c:NameCollection/c:Name", e => new Name(e)); }
-        }
+        public LabeledCollection<Name> Names { get; private set; }
 
-        public LabeledCollection<PhysicalAddress> Addresses
-        {
-            get { return this.Collection("c:PhysicalAddressCollection/c:PhysicalAddress", e => new PhysicalAddress(e)); }
-        }
+        public LabeledCollection<PhysicalAddress> Addresses { get; private set; }
 
-        public LabeledCollection<Position> Positions
-        {
-            get { return this.Collection("c:PositionCollection/c:Position", e => new Position(e)); }
-        }
+        public LabeledCollection<Position> Positions { get; private set; }
 
-        public LabeledCollection<PhoneNumber> PhoneNumbers
-        {
-            get { return this.Collection("c:PhoneNumberCollection/c:PhoneNumber", e => new PhoneNumber(e)); }
-        }
+        public LabeledCollection<PhoneNumber> PhoneNumbers { get; private set; }
 
-        public LabeledCollection<EmailAddress> EmailAddresses
-        {
-            get { return this.Collection("c:EmailAddressCollection/c:EmailAddress", e => new EmailAddress(e)); }
-        }
+        public LabeledCollection<EmailAddress> EmailAddresses { get; private set; }
 
-        public LabeledCollection<Photo> Photos
-        {
-            get { return this.Collection("c:PhotoCollection/c:Photo", e => new Photo(e)); }
-        }
+        public LabeledCollection<Photo> Photos { get; private set; }
 
         /// <summary>
         /// The URLs by label: null where the contact has none.
         /// </summary>
-        public LabeledCollection<Uri> Urls
-        {
-            get { return this.Collection("c:UrlCollection/c:Url", e => e == null ? null : new Uri(new ContactEntry(e)["Value"], UriKind.RelativeOrAbsolute)); }
-        }
+        public LabeledCollection<Uri> Urls { get; private set; }
 
-        public string Notes
-        {
-            get { return new ContactEntry(this.document.DocumentElement)["Notes"]; }
-        }
-
-        private LabeledCollection<T> Collection<T>(string path, Func<XmlElement, T> create)
-        {
-            List<XmlElement> elements = this.document.DocumentElement.SelectNodes(path, this.namespaces).Cast<XmlElement>().ToList();
-            return new LabeledCollection<T>(elements, create);
-        }
+        public string Notes { get; private set; }
     }
 
     /// <summary>
