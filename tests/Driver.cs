@@ -59,13 +59,25 @@ namespace WinContactConveter.Tests
             };
         }
 
-        /// <summary>Answers the open message box, once it says what is expected.</summary>
+        /// <summary>
+        /// Answers the open message box, once it says what is expected, and again each second until it
+        /// has closed: a click posted to a box that another thread shows can be lost.
+        /// </summary>
         public static Func<bool> Answer(string message, string button)
         {
+            DateTime pressed = DateTime.MinValue;
             return () =>
             {
                 Form box = Window("MessageBoxForm");
-                return box != null && Field<string>(box, "msgbox_text").Contains(message) && Press("MessageBoxForm", button)();
+                if (box == null || !Field<string>(box, "msgbox_text").Contains(message))
+                {
+                    return pressed != DateTime.MinValue;
+                }
+                if (DateTime.Now > pressed.AddSeconds(1) && Press("MessageBoxForm", button)())
+                {
+                    pressed = DateTime.Now;
+                }
+                return false;
             };
         }
 

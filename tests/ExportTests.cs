@@ -47,7 +47,7 @@ namespace WinContactConveter.Tests
                     Driving(() => Click(save, "BrowseButton_Click"), PickFolder(output));
                 }
                 Driving(() => Click(save, "StartExport_Click"), Answer("Pls Wait", "OK"), Answer("Export Completed...", "OK"));
-                Field<Thread>(save, "thread").Join();
+                Assert.That(Field<Thread>(save, "thread").Join(30000), Is.True, "the export thread ended");
             }
         }
 
