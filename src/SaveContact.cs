@@ -99,7 +99,7 @@ namespace WinContactConveter
 
         private void SaveContact_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (this.thread != null && this.thread.ThreadState == System.Threading.ThreadState.Running)
+            if (this.thread != null && this.thread.IsAlive)
             {
                 this.thread.Abort();
                 this.ts = null;
@@ -169,6 +169,13 @@ namespace WinContactConveter
         public string RemoveSpecialCharacters(string str)
         {
             return Regex.Replace(str, "[^a-zA-Z0-9_.]+", "_", RegexOptions.Compiled);
+        }
+        /// <summary>
+        /// This method doubles the quote characters of a value written between quotes in the CSV file
+        /// </summary>
+        public string EscapeQuotes(string str)
+        {
+            return (str ?? "").Replace("\"", "\"\"");
         }
         /// <summary>
         /// This method is used to select the default outlook from outlook user profile
@@ -354,50 +361,50 @@ namespace WinContactConveter
                         {
                             this.progressBar1.Value = i;
                         }));
-                        dataToWrite = "\"" + person._nameBuilder.GivenName + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._nameBuilder.MiddleName + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._nameBuilder.FamilyName + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._nameBuilder.FormattedName + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._nameBuilder.Nickname + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._nameBuilder.PersonalTitle + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._nameBuilder.Phonetic + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._nameBuilder.Prefix + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._nameBuilder.Suffix + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._nameBuilder.Generation + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._homeAddressBuilder.Street + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._homeAddressBuilder.City + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._homeAddressBuilder.State + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._homeAddressBuilder.Country + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._homeAddressBuilder.ZipCode + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._homeAddressBuilder.POBox + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._homeAddressBuilder.ExtendedAddress + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._homeAddressBuilder.AddressLabel + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workAddressBuilder.Street + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workAddressBuilder.City + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workAddressBuilder.State + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workAddressBuilder.Country + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workAddressBuilder.ZipCode + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workAddressBuilder.POBox + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workAddressBuilder.ExtendedAddress + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workAddressBuilder.AddressLabel + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._job.Company + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._job.Department + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._job.JobTitle + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._job.Office + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._job.Organization + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._job.Profession + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._job.Role + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._cellPhone.Number + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._homePhone.Number + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._homeFax.Number + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._email.Address + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._pager.Number + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._personalWebsite + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workWebsite + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workFax.Number + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._workPhone.Number + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._webFeed + "\",";
-                        dataToWrite = dataToWrite + "\"" + person._notes + "\"";
+                        dataToWrite = "\"" + EscapeQuotes(person._nameBuilder.GivenName) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._nameBuilder.MiddleName) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._nameBuilder.FamilyName) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._nameBuilder.FormattedName) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._nameBuilder.Nickname) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._nameBuilder.PersonalTitle) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._nameBuilder.Phonetic) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._nameBuilder.Prefix) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._nameBuilder.Suffix) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._nameBuilder.Generation) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._homeAddressBuilder.Street) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._homeAddressBuilder.City) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._homeAddressBuilder.State) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._homeAddressBuilder.Country) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._homeAddressBuilder.ZipCode) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._homeAddressBuilder.POBox) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._homeAddressBuilder.ExtendedAddress) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._homeAddressBuilder.AddressLabel) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workAddressBuilder.Street) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workAddressBuilder.City) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workAddressBuilder.State) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workAddressBuilder.Country) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workAddressBuilder.ZipCode) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workAddressBuilder.POBox) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workAddressBuilder.ExtendedAddress) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workAddressBuilder.AddressLabel) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._job.Company) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._job.Department) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._job.JobTitle) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._job.Office) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._job.Organization) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._job.Profession) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._job.Role) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._cellPhone.Number) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._homePhone.Number) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._homeFax.Number) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._email.Address) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._pager.Number) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._personalWebsite) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workWebsite) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workFax.Number) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._workPhone.Number) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._webFeed) + "\",";
+                        dataToWrite = dataToWrite + "\"" + EscapeQuotes(person._notes) + "\"";
                         dataToWrite = dataToWrite + Environment.NewLine;
                         strOut.Write(dataToWrite);
                     }
@@ -447,17 +454,17 @@ namespace WinContactConveter
                     else if (ExportType == "RAD_CSV")
                     {
                         message = Path.GetTempPath() + "\\ExportedContacts.csv";
-                        Filename = MessageFilePath + "\\" + Filename + "_" + i.ToString() + ".MSG";
+                        Filename = MessageFilePath + "\\" + Filename + "_" + i.ToString() + ".html";
                     }
                     else if (ExportType == "RAD_VCARD")
                     {
                         message = Path.GetTempPath() + "\\ExportedContacts.csv";
-                        Filename = MessageFilePath + "\\" + Filename + "_" + i.ToString() + ".MSG";
+                        Filename = MessageFilePath + "\\" + Filename + "_" + i.ToString() + ".vcf";
                     }
                     else if (ExportType == "RAD_Contact_PreiviouslyExportedMSG")
                     {
                         message = Path.GetTempPath() + "\\ExportedContacts.csv";
-                        Filename = MessageFilePath + "\\" + Filename + "_" + i.ToString() + ".MSG";
+                        Filename = MessageFilePath + "\\" + Filename + "_" + i.ToString() + ".txt";
                     }
                     try
                     {
@@ -837,17 +844,17 @@ namespace WinContactConveter
                             if (fold != null)
                             {
                                 if (folder == "SharedContacts")
-                                    fold.Folders.Add(folder, 6);
+                                    fold.Folders.Add(folder, 10);
                                 else if (folder == "SharedCalendar")
                                     fold.Folders.Add(folder, 9);
                                 else if (folder == "ExportedContacts")
                                     fold.Folders.Add(folder, 10);
                                 else if (folder == "SharedTasks")
-                                    fold.Folders.Add(folder, 11);
+                                    fold.Folders.Add(folder, 13);
                                 else if (folder == "SharedNotes")
                                     fold.Folders.Add(folder, 12);
                                 else if (folder == "SharedJournal")
-                                    fold.Folders.Add(folder, 13);
+                                    fold.Folders.Add(folder, 11);
                                 else
                                     fold.Folders.Add(folder, 5);
                             }
@@ -866,6 +873,7 @@ namespace WinContactConveter
         }
         public void CallToChildThread()
         {
+            string result = "Export Completed...";
             try
             {
                 StoreName = "";
@@ -898,6 +906,10 @@ namespace WinContactConveter
             {
                 /// Error
             }
+            catch (Exception ex)
+            {
+                result = ex.Message;
+            }
             this.StartExport.Invoke(new MethodInvoker(delegate ()
             {
                 this.StartExport.Enabled = true;
@@ -906,7 +918,7 @@ namespace WinContactConveter
             {
                 this.StartExport.Text = "OK";
             }));
-            MessageBox.Show("Export Completed...", "Phone Contacts Convertor");
+            MessageBox.Show(result, "Phone Contacts Convertor");
             this.progressBar1.Invoke(new MethodInvoker(delegate ()
             {
                 this.progressBar1.Value = 0;

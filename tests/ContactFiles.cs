@@ -1,19 +1,21 @@
 using System.IO;
+using System.Security;
 
 namespace WinContactConveter.Tests
 {
     /// <summary>
     /// Windows Contacts files for the tests: contact i is Given{i} Family{i}, with two e-mail addresses,
-    /// a mobile and a work phone, a company, a home address, a work web site and notes.
+    /// a mobile and a work phone, a company, a home address, a work web site and notes (by default
+    /// "Met at conference {i}").
     /// </summary>
     public static class ContactFiles
     {
-        public static string Folder(int count)
+        public static string Folder(int count, string notes = "Met at conference {0}")
         {
             string folder = Driver.Folder();
             for (int i = 1; i <= count; i++)
             {
-                File.WriteAllText(Path.Combine(folder, string.Format("contact{0:00}.contact", i)), string.Format(Template, i));
+                File.WriteAllText(Path.Combine(folder, string.Format("contact{0:00}.contact", i)), string.Format(Template, i, SecurityElement.Escape(string.Format(notes, i))));
             }
             return folder;
         }
@@ -32,7 +34,7 @@ namespace WinContactConveter.Tests
   <c:PositionCollection><c:Position><c:Company>Company{0}</c:Company><c:JobTitle>Engineer</c:JobTitle><c:LabelCollection><c:Label>Business</c:Label></c:LabelCollection></c:Position></c:PositionCollection>
   <c:PhysicalAddressCollection><c:PhysicalAddress><c:Street>{0} Main Street</c:Street><c:Locality>Springfield</c:Locality><c:LabelCollection><c:Label>Personal</c:Label></c:LabelCollection></c:PhysicalAddress></c:PhysicalAddressCollection>
   <c:UrlCollection><c:Url><c:Value>http://company{0}.example/</c:Value><c:LabelCollection><c:Label>Business</c:Label></c:LabelCollection></c:Url></c:UrlCollection>
-  <c:Notes>Met at conference {0}</c:Notes>
+  <c:Notes>{1}</c:Notes>
 </c:contact>
 ";
     }

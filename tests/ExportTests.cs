@@ -26,13 +26,13 @@ namespace WinContactConveter.Tests
         }
 
         /// <summary>The list of a folder of contacts, opened in the main window.</summary>
-        private static ListOfContact Opened(int count)
+        private static ListOfContact Opened(int count, string notes = "Met at conference {0}")
         {
-            return Field<ListOfContact>(ProgramTests.Opened(ProgramTests.Started(), ContactFiles.Folder(count)), "contactList");
+            return Field<ListOfContact>(ProgramTests.Opened(ProgramTests.Started(), ContactFiles.Folder(count, notes)), "contactList");
         }
 
-        /// <summary>Exports the list as the radio button selects, to the folder picked.</summary>
-        public static void Export(ListOfContact list, string output, string radio)
+        /// <summary>Exports the list as the radio button selects, to the folder picked, and waits for the message that ends it.</summary>
+        public static void Export(ListOfContact list, string output, string radio, Action picked = null, string done = "Export Completed...")
         {
             using (SaveContact save = new SaveContact { ContactList1 = list })
             {
@@ -46,7 +46,8 @@ namespace WinContactConveter.Tests
                     Field<RadioButton>(save, radio).Checked = true;
                     Driving(() => Click(save, "BrowseButton_Click"), PickFolder(output));
                 }
-                Driving(() => Click(save, "StartExport_Click"), Answer("Pls Wait", "OK"), Answer("Export Completed...", "OK"));
+                picked?.Invoke();
+                Driving(() => Click(save, "StartExport_Click"), Answer("Pls Wait", "OK"), Answer(done, "OK"));
                 Assert.That(Field<Thread>(save, "thread").Join(30000), Is.True, "the export thread ended");
             }
         }
@@ -55,13 +56,13 @@ namespace WinContactConveter.Tests
         public void CsvExportHoldsTenContactsInTrial()
         {
             string output = Driver.Folder();
-            Export(Opened(12), output, "radioButton1");
+            Export(Opened(12, "Said \"hi\" at conference {0}"), output, "radioButton1");
 
             string[] lines = File.ReadAllLines(Path.Combine(output, "ExportedContacts.csv"));
             Assert.That(lines.Length, Is.EqualTo(11));
             Assert.That(lines[0], Does.StartWith("\"First Name\",\"Middle Name\",\"Last Name\",\"Full Name\""));
             Assert.That(lines[1], Does.StartWith("\"Given12\",\"\",\"Family12\",\"Given12 Family12\""));
-            Assert.That(lines[1], Does.Contain("\"555-0112\"").And.Contain("\"person12@example.com\"").And.Contain("\"Company12\""));
+            Assert.That(lines[1], Does.Contain("\"555-0112\"").And.Contain("\"person12@example.com\"").And.Contain("\"Company12\"").And.EndWith(",\"Said \"\"hi\"\" at conference 12\""));
         }
 
         [Test]
@@ -96,19 +97,56 @@ namespace WinContactConveter.Tests
             string[] items = Directory.GetFiles(contacts);
             Assert.That(items.Length, Is.EqualTo(10));
             Assert.That(items.Select(File.ReadAllText).Single(t => t.Contains("FullName: Given3 Family3")), Does.Contain("BusinessTelephoneNumber: 555-0203"));
+
+            string removed = Path.Combine(Path.GetDirectoryName(contacts), "Removed");
+            Directory.CreateDirectory(removed);
+            Export(Opened(1), removed, "OutlookMSG", () => Directory.Delete(removed), "The folder Removed does not exist.");
         }
 
-        [TestCase("radioButton2", "FullName: Given12 Family12")]
-        [TestCase("OutlookPST", "BEGIN:VCARD")]
-        [TestCase("radioButton3", "<td>FullName</td><td>Given12 Family12</td>")]
-        [TestCase("radioButton4", "FullName: Given12 Family12")]
-        public void FileExportWritesOneFilePerContact(string radio, string written)
+        [Test]
+        public void ClosingTheExportWindowWhileTheExportWaitsStopsIt()
+        {
+            Form1 form = ProgramTests.Opened(ProgramTests.Started(), ContactFiles.Folder(12));
+            Form save = null;
+            Thread thread = null;
+            EventHandler closeOnceWaiting = null;
+            closeOnceWaiting = (sender, e) =>
+            {
+                ((Button)sender).TextChanged -= closeOnceWaiting;
+                save.BeginInvoke(new MethodInvoker(() =>
+                {
+                    thread = Field<Thread>(save, "thread");
+                    while ((thread.ThreadState & ThreadState.WaitSleepJoin) == 0)
+                    {
+                        Thread.Sleep(1);
+                    }
+                    save.Close();
+                }));
+            };
+            Exception thrown = null;
+            UnhandledExceptionEventHandler record = (sender, e) => thrown = (Exception)e.ExceptionObject;
+            AppDomain.CurrentDomain.UnhandledException += record;
+            Driving(() => Click(form, "SaveButton_Click"),
+                On("SaveContact", f => Field<Button>(save = f, "StartExport").TextChanged += closeOnceWaiting),
+                On("SaveContact", f => Field<RadioButton>(f, "radioButton1").Checked = true), Press("SaveContact", "Browse"), PickFolder(Driver.Folder()),
+                Press("SaveContact", "Export"), Answer("Pls Wait", "OK"));
+
+            Assert.That(thread.Join(5000), Is.True, "the export thread ended with its window");
+            AppDomain.CurrentDomain.UnhandledException -= record;
+            Assert.That(thrown, Is.Null, "the export went on after its window closed");
+        }
+
+        [TestCase("radioButton2", ".MSG", "FullName: Given12 Family12")]
+        [TestCase("OutlookPST", ".vcf", "BEGIN:VCARD")]
+        [TestCase("radioButton3", ".html", "<td>FullName</td><td>Given12 Family12</td>")]
+        [TestCase("radioButton4", ".txt", "FullName: Given12 Family12")]
+        public void FileExportWritesOneFilePerContact(string radio, string extension, string written)
         {
             string output = Driver.Folder();
             Export(Opened(12), output, radio);
 
-            Assert.That(Directory.GetFiles(output).Select(Path.GetFileName).ToArray(), Has.Length.EqualTo(10).And.Contains("Given12_Family12_0.MSG").And.Contains("Given3_Family3_9.MSG"));
-            string text = File.ReadAllText(Path.Combine(output, "Given12_Family12_0.MSG"));
+            Assert.That(Directory.GetFiles(output).Select(Path.GetFileName).ToArray(), Has.Length.EqualTo(10).And.Contains("Given12_Family12_0" + extension).And.Contains("Given3_Family3_9" + extension));
+            string text = File.ReadAllText(Path.Combine(output, "Given12_Family12_0" + extension));
             Assert.That(text, Does.Contain(written).And.Contain("person12@example.com").And.Contain("555-0112"));
         }
     }

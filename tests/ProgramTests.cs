@@ -122,6 +122,10 @@ namespace WinContactConveter.Tests
             Assert.That(Row(form, 0), Is.EqualTo(new[] { "1", "Given1 Family1", "Given1", "Family1", "person1@example.com", "Company1" }));
             Assert.That(Row(form, 2)[0], Is.EqualTo("3"));
             Assert.That(Field<ToolStripMenuItem>(form, "saveMenuItem").Enabled, Is.True);
+
+            Click(form, "ContactManager_CollectionChanged");
+            Assert.That(Field<ListView>(form, "contactListView").Items.Count, Is.EqualTo(3));
+            Assert.That(Field<ListOfContact>(form, "contactList").Count, Is.EqualTo(3), "the list is loaded anew when the folder changes");
         }
 
         [Test]
@@ -164,7 +168,7 @@ namespace WinContactConveter.Tests
         [Test]
         public void SelectingAContactWritesItsDetailsPage()
         {
-            Form1 form = Opened(Started(), ContactFiles.Folder(2));
+            Form1 form = Opened(Started(), ContactFiles.Folder(2, "Met \"Ann\" at <b>conference</b> {0} & lunch"));
             string page = Path.GetTempPath() + "SDSDF72FSFD7DS87FSD87SF78SD784d87sd8f.html";
             File.Delete(page);
 
@@ -174,7 +178,7 @@ namespace WinContactConveter.Tests
             foreach (string row in new[] { "<td>Given Name</td><td>Given2</td>", "<td>Family Name</td><td>Family2</td>", "<td>Street Address</td><td>2 Main Street</td>",
                 "<td>City</td><td>Springfield</td>", "<td>Company</td><td>Company2</td>", "<td>Job Title</td><td>Engineer</td>", "<td>Mobile</td><td>555-0102</td>",
                 "<td>Work Phone</td><td>555-0202</td>", "<td>Email</td><td>other2@example.net</td>", "<td>Email</td><td>person2@example.com</td>",
-                "<td>Work</td><td>http://company2.example/</td>", "<td>Notes</td><td>Met at conference 2</td>" })
+                "<td>Work</td><td>http://company2.example/</td>", "<td>Notes</td><td>Met &quot;Ann&quot; at &lt;b&gt;conference&lt;/b&gt; 2 &amp; lunch</td>" })
             {
                 Assert.That(html, Does.Contain(row));
             }

@@ -37,6 +37,7 @@ namespace WinContactConveter
                 SourceLocationTxt.Text = fd.SelectedPath;
                 sourcelocation = SourceLocationTxt.Text;
             }
+            fd.Dispose();
  
         }
 
@@ -45,6 +46,7 @@ namespace WinContactConveter
             
                Microsoft.Communications.Contacts.ContactManager contactManager = new Microsoft.Communications.Contacts.ContactManager() ;
                AutoLocationTxt.Text = contactManager.RootDirectory.ToString();
+               contactManager.Dispose();
                sourcelocation = AutoLocationTxt.Text;
                 if(sourcelocation=="")
                 {

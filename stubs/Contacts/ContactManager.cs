@@ -7,7 +7,7 @@ using System.IO;
 
 namespace Microsoft.Communications.Contacts
 {
-    public class ContactManager
+    public class ContactManager : IDisposable
     {
         private readonly string rootDirectory;
 
@@ -51,6 +51,13 @@ namespace Microsoft.Communications.Contacts
                 contacts.Add(new Contact(file));
             }
             return contacts;
+        }
+
+        /// <summary>
+        /// Releases the Windows API's folder watch; this replacement holds nothing open.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Microsoft.Communications.Contacts;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using System.Runtime.CompilerServices;
@@ -372,6 +373,7 @@ namespace WinContactConveter
         private void LoadContactList()
         {
             contactListView.Items.Clear();
+            contactList.Delete();
             ListViewItem item = null;
             
             int recordNumber = 0;
@@ -481,6 +483,10 @@ namespace WinContactConveter
         public void loadConatct()
         {
 
+            if (contactManager != null)
+            {
+                contactManager.Dispose();
+            }
             contactManager = new ContactManager(sourceLocation, true);
             contactManager.CollectionChanged += new EventHandler<ContactCollectionChangedEventArgs>(ContactManager_CollectionChanged);
             LoadContactList();
@@ -546,209 +552,209 @@ namespace WinContactConveter
 
                                     if (d1._nameBuilder.GivenName != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Given Name" + "</td>" + "<td>" + d1._nameBuilder.GivenName + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Given Name" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._nameBuilder.GivenName) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._nameBuilder.MiddleName != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Middle Name" + "</td>" + "<td>" + d1._nameBuilder.MiddleName + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Middle Name" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._nameBuilder.MiddleName) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._nameBuilder.FamilyName != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Family Name" + "</td>" + "<td>" + d1._nameBuilder.FamilyName + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Family Name" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._nameBuilder.FamilyName) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._nameBuilder.FormattedName != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Formatted Name" + "</td>" + "<td>" + d1._nameBuilder.FormattedName + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Formatted Name" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._nameBuilder.FormattedName) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._nameBuilder.Nickname != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Nickname" + "</td>" + "<td>" + d1._nameBuilder.Nickname + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Nickname" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._nameBuilder.Nickname) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._nameBuilder.PersonalTitle != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Personal Title" + "</td>" + "<td>" + d1._nameBuilder.PersonalTitle + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Personal Title" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._nameBuilder.PersonalTitle) + "</td>" + "</tr>";
                                     }
 
                                     if (d1._nameBuilder.Phonetic != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Phonetic" + "</td>" + "<td>" + d1._nameBuilder.Phonetic + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Phonetic" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._nameBuilder.Phonetic) + "</td>" + "</tr>";
                                     }
 
                                     if (d1._nameBuilder.Prefix != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Prefix" + "</td>" + "<td>" + d1._nameBuilder.Prefix + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Prefix" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._nameBuilder.Prefix) + "</td>" + "</tr>";
                                     }
                                     if (d1._nameBuilder.Suffix != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Suffix" + "</td>" + "<td>" + d1._nameBuilder.Suffix + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Suffix" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._nameBuilder.Suffix) + "</td>" + "</tr>";
                                     }
                                     if (d1._nameBuilder.Generation != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Generation" + "</td>" + "<td>" + d1._nameBuilder.Generation + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Generation" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._nameBuilder.Generation) + "</td>" + "</tr>";
                                     }
 
 
 
                                     if (d1._homeAddressBuilder.Street != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Street Address" + "</td>" + "<td>" + d1._homeAddressBuilder.Street + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Street Address" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._homeAddressBuilder.Street) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._homeAddressBuilder.City != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "City" + "</td>" + "<td>" + d1._homeAddressBuilder.City + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "City" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._homeAddressBuilder.City) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._homeAddressBuilder.State != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "State" + "</td>" + "<td>" + d1._homeAddressBuilder.State + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "State" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._homeAddressBuilder.State) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._homeAddressBuilder.Country != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Country" + "</td>" + "<td>" + d1._homeAddressBuilder.Country + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Country" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._homeAddressBuilder.Country) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._homeAddressBuilder.ZipCode != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Postal Code" + "</td>" + "<td>" + d1._homeAddressBuilder.ZipCode + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Postal Code" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._homeAddressBuilder.ZipCode) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._homeAddressBuilder.POBox != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "PO Box" + "</td>" + "<td>" + d1._homeAddressBuilder.POBox + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "PO Box" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._homeAddressBuilder.POBox) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._homeAddressBuilder.ExtendedAddress != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Extended Address" + "</td>" + "<td>" + d1._homeAddressBuilder.ExtendedAddress + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Extended Address" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._homeAddressBuilder.ExtendedAddress) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._homeAddressBuilder.AddressLabel != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Address Label" + "</td>" + "<td>" + d1._homeAddressBuilder.AddressLabel + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Address Label" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._homeAddressBuilder.AddressLabel) + "</td>" + "</tr>";
                                     }
 
 
 
                                     if (d1._workAddressBuilder.Street != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Street Address" + "</td>" + "<td>" + d1._workAddressBuilder.Street + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Street Address" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workAddressBuilder.Street) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._workAddressBuilder.City != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "City" + "</td>" + "<td>" + d1._workAddressBuilder.City + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "City" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workAddressBuilder.City) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._workAddressBuilder.State != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "State" + "</td>" + "<td>" + d1._workAddressBuilder.State + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "State" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workAddressBuilder.State) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._workAddressBuilder.Country != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Country" + "</td>" + "<td>" + d1._workAddressBuilder.Country + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Country" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workAddressBuilder.Country) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._workAddressBuilder.ZipCode != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Postal Code" + "</td>" + "<td>" + d1._workAddressBuilder.ZipCode + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Postal Code" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workAddressBuilder.ZipCode) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._workAddressBuilder.POBox != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "PO Box" + "</td>" + "<td>" + d1._workAddressBuilder.POBox + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "PO Box" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workAddressBuilder.POBox) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._workAddressBuilder.ExtendedAddress != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Extended Address" + "</td>" + "<td>" + d1._workAddressBuilder.ExtendedAddress + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Extended Address" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workAddressBuilder.ExtendedAddress) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._workAddressBuilder.AddressLabel != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Address Label" + "</td>" + "<td>" + d1._workAddressBuilder.AddressLabel + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Address Label" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workAddressBuilder.AddressLabel) + "</td>" + "</tr>";
                                     }
 
 
 
                                     if (d1._job.Company != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Company" + "</td>" + "<td>" + d1._job.Company + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Company" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._job.Company) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._job.Department != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Department" + "</td>" + "<td>" + d1._job.Department + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Department" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._job.Department) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._job.JobTitle != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Job Title" + "</td>" + "<td>" + d1._job.JobTitle + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Job Title" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._job.JobTitle) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._job.Office != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Office" + "</td>" + "<td>" + d1._job.Office + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Office" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._job.Office) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._job.Organization != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Organization" + "</td>" + "<td>" + d1._job.Organization + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Organization" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._job.Organization) + "</td>" + "</tr>";
                                     }
 
                                     if (d1._job.Profession != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Professional Title" + "</td>" + "<td>" + d1._job.Profession + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Professional Title" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._job.Profession) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._job.Role != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Role" + "</td>" + "<td>" + d1._job.Role + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Role" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._job.Role) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._cellPhone.Number != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Mobile" + "</td>" + "<td>" + d1._cellPhone.Number + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Mobile" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._cellPhone.Number) + "</td>" + "</tr>";
                                     }
                                     if (d1._homePhone.Number != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Home" + "</td>" + "<td>" + d1._homePhone.Number + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Home" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._homePhone.Number) + "</td>" + "</tr>";
                                     }
                                     if (d1._homeFax.Number != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Home Fax" + "</td>" + "<td>" + d1._homeFax.Number + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Home Fax" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._homeFax.Number) + "</td>" + "</tr>";
                                     }
 
                                     if (d1.EmailAddresses != null)
@@ -760,7 +766,7 @@ namespace WinContactConveter
                                                 sHtmlData += "<tr>" + "<td>";
                                                 sHtmlData += "Email";
 
-                                                    sHtmlData += "</td>" + "<td>"+d1.EmailAddresses[i1]+"</td>";
+                                                    sHtmlData += "</td>" + "<td>"+WebUtility.HtmlEncode(d1.EmailAddresses[i1])+"</td>";
 
                                                 
                                                 sHtmlData += "</tr>";
@@ -772,41 +778,41 @@ namespace WinContactConveter
 
                                     if (d1._pager.Number != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Pager" + "</td>" + "<td>" + d1._pager.Number + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Pager" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._pager.Number) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._personalWebsite != null)
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Personal" + "</td>" + "<td>" + d1._personalWebsite + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Personal" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._personalWebsite) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._workWebsite != null)
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Work" + "</td>" + "<td>" + d1._workWebsite + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Work" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workWebsite) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._workFax.Number != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Fax Work" + "</td>" + "<td>" + d1._workFax.Number + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Fax Work" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workFax.Number) + "</td>" + "</tr>";
                                     }
 
                                     if (d1._workPhone.Number != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Work Phone" + "</td>" + "<td>" + d1._workPhone.Number + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Work Phone" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._workPhone.Number) + "</td>" + "</tr>";
                                     }
 
 
                                     if (d1._webFeed != null)
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Address" + "</td>" + "<td>" + d1._webFeed + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Address" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._webFeed) + "</td>" + "</tr>";
                                     }
 
                                     if (d1._notes != "")
                                     {
-                                        sHtmlData += "<tr>" + "<td>" + "Notes" + "</td>" + "<td>" + d1._notes + "</td>" + "</tr>";
+                                        sHtmlData += "<tr>" + "<td>" + "Notes" + "</td>" + "<td>" + WebUtility.HtmlEncode(d1._notes) + "</td>" + "</tr>";
                                     }
 
 
@@ -1467,8 +1473,9 @@ namespace WinContactConveter
 
 
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 
