@@ -10,7 +10,9 @@ namespace WinContactConveter.Tests
     /// </summary>
     public static class ContactFiles
     {
-        public static string Folder(int count, string notes = "Met at conference {0}")
+        public const string Notes = "Met at conference {0}";
+
+        public static string Folder(int count, string notes = Notes)
         {
             string folder = Driver.Folder();
             for (int i = 1; i <= count; i++)

@@ -26,7 +26,7 @@ namespace WinContactConveter.Tests
         }
 
         /// <summary>The list of a folder of contacts, opened in the main window.</summary>
-        private static ListOfContact Opened(int count, string notes = "Met at conference {0}")
+        private static ListOfContact Opened(int count, string notes = ContactFiles.Notes)
         {
             return Field<ListOfContact>(ProgramTests.Opened(ProgramTests.Started(), ContactFiles.Folder(count, notes)), "contactList");
         }
