@@ -78,7 +78,7 @@ namespace StringResources
             { 20726, "activationMenuItem" }
         };
 
-        public static string nfwofafWuS(int id)
+        public static string GetString(int id)
         {
             return Strings[id];
         }

@@ -348,7 +348,7 @@ namespace WinContactConveter
                     activationMenuItem.Enabled = false;
                     buyButton.Enabled = false;
                     this.softwareMode = "Demo";
-                    this.Text = StringResources.StringTable.nfwofafWuS(8230);
+                    this.Text = StringResources.StringTable.GetString(8230);
                 }
                 catch (Exception eX09)
                 {
@@ -360,7 +360,7 @@ namespace WinContactConveter
                 try
                 {
                     this.softwareMode = "";
-                    this.Text = StringResources.StringTable.nfwofafWuS(8372);
+                    this.Text = StringResources.StringTable.GetString(8372);
                 }
                 catch (Exception eX1)
                 {
@@ -399,16 +399,16 @@ namespace WinContactConveter
                 this.workWebsite = null;
                 this.nameBuilder = new NameBuilder(contact.Names.Default);
 
-                this.homeAddressBuilder = new PhysicalAddressBuilder(contact.Addresses[StringResources.StringTable.nfwofafWuS(8514)]);
-                this.workAddressBuilder = new PhysicalAddressBuilder(contact.Addresses[StringResources.StringTable.nfwofafWuS(8534)]);
-                this.job = new PositionBuilder(contact.Positions[StringResources.StringTable.nfwofafWuS(8534)]);
-                this.homePhone = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.nfwofafWuS(8514), StringResources.StringTable.nfwofafWuS(8554)]);
+                this.homeAddressBuilder = new PhysicalAddressBuilder(contact.Addresses[StringResources.StringTable.GetString(8514)]);
+                this.workAddressBuilder = new PhysicalAddressBuilder(contact.Addresses[StringResources.StringTable.GetString(8534)]);
+                this.job = new PositionBuilder(contact.Positions[StringResources.StringTable.GetString(8534)]);
+                this.homePhone = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.GetString(8514), StringResources.StringTable.GetString(8554)]);
 
-                this.workPhone = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.nfwofafWuS(8534), StringResources.StringTable.nfwofafWuS(8554)]);
-                this.homeFax = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.nfwofafWuS(8514), StringResources.StringTable.nfwofafWuS(8568)]);
-                this.workFax = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.nfwofafWuS(8534), StringResources.StringTable.nfwofafWuS(8568)]);
-                this.pager = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.nfwofafWuS(8578)]);
-                this.cellPhone = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.nfwofafWuS(8592)]);
+                this.workPhone = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.GetString(8534), StringResources.StringTable.GetString(8554)]);
+                this.homeFax = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.GetString(8514), StringResources.StringTable.GetString(8568)]);
+                this.workFax = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.GetString(8534), StringResources.StringTable.GetString(8568)]);
+                this.pager = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.GetString(8578)]);
+                this.cellPhone = new PhoneNumberBuilder(contact.PhoneNumbers[StringResources.StringTable.GetString(8592)]);
                 this.email = new EmailAddressBuilder(contact.EmailAddresses.Default);
                 try
                 {
@@ -423,18 +423,18 @@ namespace WinContactConveter
 
                 }
                 this.notes = contact.Notes;
-                this.userTile = new PhotoBuilder(contact.Photos[StringResources.StringTable.nfwofafWuS(8612)]);
-                Uri url = contact.Urls[StringResources.StringTable.nfwofafWuS(8534)];
+                this.userTile = new PhotoBuilder(contact.Photos[StringResources.StringTable.GetString(8612)]);
+                Uri url = contact.Urls[StringResources.StringTable.GetString(8534)];
                 if (null != url)
                 {
                     this.workWebsite = url.ToString();
                 }
-                url = contact.Urls[StringResources.StringTable.nfwofafWuS(8514)];
+                url = contact.Urls[StringResources.StringTable.GetString(8514)];
                 if (null != url)
                 {
                     this.personalWebsite = url.ToString();
                 }
-                url = contact.Urls[StringResources.StringTable.nfwofafWuS(8632)];
+                url = contact.Urls[StringResources.StringTable.GetString(8632)];
                 if (null != url)
                 {
                     this.webFeed = url.ToString();
@@ -538,10 +538,10 @@ namespace WinContactConveter
                             #region occodata
 
                             {
-                                sHtmlData = StringResources.StringTable.nfwofafWuS(8650);
-                                sHtmlData += StringResources.StringTable.nfwofafWuS(8810);
-                                sHtmlData += StringResources.StringTable.nfwofafWuS(8992);
-                                sHtmlData += StringResources.StringTable.nfwofafWuS(9148);
+                                sHtmlData = StringResources.StringTable.GetString(8650);
+                                sHtmlData += StringResources.StringTable.GetString(8810);
+                                sHtmlData += StringResources.StringTable.GetString(8992);
+                                sHtmlData += StringResources.StringTable.GetString(9148);
 
 
 
@@ -1004,7 +1004,7 @@ namespace WinContactConveter
             if (validate_software_activation() == false)
             {
                 this.softwareMode = "";
-                this.Text = StringResources.StringTable.nfwofafWuS(8372);
+                this.Text = StringResources.StringTable.GetString(8372);
                 activationMenuItem.Enabled = true;
                 if(starterWindow == null)
                 {
@@ -1024,18 +1024,18 @@ namespace WinContactConveter
             if (validate_software_activation() == true)
             {
                 this.softwareMode = "Demo";
-                this.Text = StringResources.StringTable.nfwofafWuS(8230);
+                this.Text = StringResources.StringTable.GetString(8230);
                 activationMenuItem.Enabled = false;
                 buyButton.Enabled = false;
             }
             UpdateActivationState();
             if (softwareMode == "Demo")
             {
-                detailsBrowser.Url = new System.Uri(StringResources.StringTable.nfwofafWuS(18958));
+                detailsBrowser.Url = new System.Uri(StringResources.StringTable.GetString(18958));
             }
             else
             {
-                detailsBrowser.Url = new System.Uri(StringResources.StringTable.nfwofafWuS(19126));
+                detailsBrowser.Url = new System.Uri(StringResources.StringTable.GetString(19126));
             }
 
 
@@ -1070,7 +1070,7 @@ namespace WinContactConveter
         {
             try
             {
-                Process.Start(StringResources.StringTable.nfwofafWuS(19294));
+                Process.Start(StringResources.StringTable.GetString(19294));
             }
             catch (Exception)
             {
@@ -1110,13 +1110,13 @@ namespace WinContactConveter
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BuyButton_Click(object sender, EventArgs e)
         {
-            Process.Start(StringResources.StringTable.nfwofafWuS(8070));
+            Process.Start(StringResources.StringTable.GetString(8070));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (MessageBox.Show(StringResources.StringTable.nfwofafWuS(19340), "Hello", MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (MessageBox.Show(StringResources.StringTable.GetString(19340), "Hello", MessageBoxButtons.YesNo) != DialogResult.Yes)
             {
                 e.Cancel = true;
             }
@@ -1134,7 +1134,7 @@ namespace WinContactConveter
         {
             try
             {
-                Process.Start(StringResources.StringTable.nfwofafWuS(19294));
+                Process.Start(StringResources.StringTable.GetString(19294));
             }
             catch (Exception)
             {
@@ -1213,7 +1213,7 @@ namespace WinContactConveter
             this.separator5,
             this.exitButton});
             this.toolStrip.Location = new System.Drawing.Point(3, 27);
-            this.toolStrip.Name = StringResources.StringTable.nfwofafWuS(19442);
+            this.toolStrip.Name = StringResources.StringTable.GetString(19442);
             this.toolStrip.Padding = new System.Windows.Forms.Padding(5);
             this.toolStrip.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this.toolStrip.Size = new System.Drawing.Size(699, 72);
@@ -1223,88 +1223,88 @@ namespace WinContactConveter
             this.openButton.Image = global::WinContactConveter.Properties.Resources.GetImageFive();
             this.openButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.openButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.openButton.Name = StringResources.StringTable.nfwofafWuS(19466);
+            this.openButton.Name = StringResources.StringTable.GetString(19466);
             this.openButton.Size = new System.Drawing.Size(56, 59);
-            this.openButton.Text = StringResources.StringTable.nfwofafWuS(19502);
+            this.openButton.Text = StringResources.StringTable.GetString(19502);
             this.openButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.openButton.Click += new System.EventHandler(this.OpenButton_Click);
             // separator1
-            this.separator1.Name = StringResources.StringTable.nfwofafWuS(19514);
+            this.separator1.Name = StringResources.StringTable.GetString(19514);
             this.separator1.Size = new System.Drawing.Size(6, 62);
             // saveButton
             this.saveButton.Image = global::WinContactConveter.Properties.Resources.GetImageSix();
             this.saveButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.saveButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.saveButton.Name = StringResources.StringTable.nfwofafWuS(19556);
+            this.saveButton.Name = StringResources.StringTable.GetString(19556);
             this.saveButton.Size = new System.Drawing.Size(56, 59);
-            this.saveButton.Text = StringResources.StringTable.nfwofafWuS(19592);
+            this.saveButton.Text = StringResources.StringTable.GetString(19592);
             this.saveButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.saveButton.Click += new System.EventHandler(this.SaveButton_Click);
             // separator2
-            this.separator2.Name = StringResources.StringTable.nfwofafWuS(19606);
+            this.separator2.Name = StringResources.StringTable.GetString(19606);
             this.separator2.Size = new System.Drawing.Size(6, 62);
             // helpButton
             this.helpButton.Image = global::WinContactConveter.Properties.Resources.Help;
             this.helpButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.helpButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.helpButton.Name = StringResources.StringTable.nfwofafWuS(19648);
+            this.helpButton.Name = StringResources.StringTable.GetString(19648);
             this.helpButton.Size = new System.Drawing.Size(56, 59);
-            this.helpButton.Text = StringResources.StringTable.nfwofafWuS(19684);
+            this.helpButton.Text = StringResources.StringTable.GetString(19684);
             this.helpButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.helpButton.Click += new System.EventHandler(HelpButton_Click);
             // separator3
-            this.separator3.Name = StringResources.StringTable.nfwofafWuS(19696);
+            this.separator3.Name = StringResources.StringTable.GetString(19696);
             this.separator3.Size = new System.Drawing.Size(6, 62);
             // aboutButton
             this.aboutButton.Image = global::WinContactConveter.Properties.Resources.GetImageOne();
             this.aboutButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.aboutButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.aboutButton.Name = StringResources.StringTable.nfwofafWuS(19738);
+            this.aboutButton.Name = StringResources.StringTable.GetString(19738);
             this.aboutButton.Size = new System.Drawing.Size(56, 59);
-            this.aboutButton.Text = StringResources.StringTable.nfwofafWuS(19774);
+            this.aboutButton.Text = StringResources.StringTable.GetString(19774);
             this.aboutButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.aboutButton.Click += new System.EventHandler(AboutButton_Click);
             // separator4
-            this.separator4.Name = StringResources.StringTable.nfwofafWuS(19788);
+            this.separator4.Name = StringResources.StringTable.GetString(19788);
             this.separator4.Size = new System.Drawing.Size(6, 62);
             // buyButton
             this.buyButton.Image = global::WinContactConveter.Properties.Resources.GetImageTwo();
             this.buyButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.buyButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.buyButton.Name = StringResources.StringTable.nfwofafWuS(19830);
+            this.buyButton.Name = StringResources.StringTable.GetString(19830);
             this.buyButton.Size = new System.Drawing.Size(59, 59);
-            this.buyButton.Text = StringResources.StringTable.nfwofafWuS(7092);
+            this.buyButton.Text = StringResources.StringTable.GetString(7092);
             this.buyButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.buyButton.Click += new System.EventHandler(this.BuyButton_Click);
             // separator5
-            this.separator5.Name = StringResources.StringTable.nfwofafWuS(19866);
+            this.separator5.Name = StringResources.StringTable.GetString(19866);
             this.separator5.Size = new System.Drawing.Size(6, 62);
             // exitButton
             this.exitButton.Image = global::WinContactConveter.Properties.Resources.GetImageFour();
             this.exitButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.exitButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.exitButton.Name = StringResources.StringTable.nfwofafWuS(19908);
+            this.exitButton.Name = StringResources.StringTable.GetString(19908);
             this.exitButton.Size = new System.Drawing.Size(56, 59);
-            this.exitButton.Text = StringResources.StringTable.nfwofafWuS(6980);
+            this.exitButton.Text = StringResources.StringTable.GetString(6980);
             this.exitButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.exitButton.Click += new System.EventHandler(this.ExitButton_Click);
             // statusStrip
             this.statusStrip.Location = new System.Drawing.Point(3, 517);
-            this.statusStrip.Name = StringResources.StringTable.nfwofafWuS(19944);
+            this.statusStrip.Name = StringResources.StringTable.GetString(19944);
             this.statusStrip.Size = new System.Drawing.Size(699, 22);
             this.statusStrip.TabIndex = 2;
-            this.statusStrip.Text = StringResources.StringTable.nfwofafWuS(19944);
+            this.statusStrip.Text = StringResources.StringTable.GetString(19944);
             // imageList
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(Resources.GetObject(StringResources.StringTable.nfwofafWuS(19972))));
+            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(Resources.GetObject(StringResources.StringTable.GetString(19972))));
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList.Images.SetKeyName(0, StringResources.StringTable.nfwofafWuS(20020));
+            this.imageList.Images.SetKeyName(0, StringResources.StringTable.GetString(20020));
             // splitContainer
             this.splitContainer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer.Location = new System.Drawing.Point(3, 99);
             this.splitContainer.Margin = new System.Windows.Forms.Padding(15);
-            this.splitContainer.Name = StringResources.StringTable.nfwofafWuS(20048);
+            this.splitContainer.Name = StringResources.StringTable.GetString(20048);
             this.splitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // splitContainer.Panel1
             this.splitContainer.Panel1.Controls.Add(this.contactListView);
@@ -1325,7 +1325,7 @@ namespace WinContactConveter
             this.contactListView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.contactListView.GridLines = true;
             this.contactListView.Location = new System.Drawing.Point(0, 0);
-            this.contactListView.Name = StringResources.StringTable.nfwofafWuS(20082);
+            this.contactListView.Name = StringResources.StringTable.GetString(20082);
             this.contactListView.Size = new System.Drawing.Size(697, 164);
             this.contactListView.StateImageList = this.imageList;
             this.contactListView.TabIndex = 4;
@@ -1333,27 +1333,27 @@ namespace WinContactConveter
             this.contactListView.View = System.Windows.Forms.View.Details;
             this.contactListView.SelectedIndexChanged += new System.EventHandler(this.ContactListView_SelectedIndexChanged);
             // numberColumn
-            this.numberColumn.Text = StringResources.StringTable.nfwofafWuS(20110);
+            this.numberColumn.Text = StringResources.StringTable.GetString(20110);
             // formattedNameColumn
-            this.formattedNameColumn.Text = StringResources.StringTable.nfwofafWuS(20118);
+            this.formattedNameColumn.Text = StringResources.StringTable.GetString(20118);
             this.formattedNameColumn.Width = 182;
             // givenNameColumn
-            this.givenNameColumn.Text = StringResources.StringTable.nfwofafWuS(20140);
+            this.givenNameColumn.Text = StringResources.StringTable.GetString(20140);
             this.givenNameColumn.Width = 147;
             // familyNameColumn
-            this.familyNameColumn.Text = StringResources.StringTable.nfwofafWuS(20164);
+            this.familyNameColumn.Text = StringResources.StringTable.GetString(20164);
             this.familyNameColumn.Width = 179;
             // emailColumn
-            this.emailColumn.Text = StringResources.StringTable.nfwofafWuS(20186);
+            this.emailColumn.Text = StringResources.StringTable.GetString(20186);
             this.emailColumn.Width = 199;
             // companyColumn
-            this.companyColumn.Text = StringResources.StringTable.nfwofafWuS(20208);
+            this.companyColumn.Text = StringResources.StringTable.GetString(20208);
             this.companyColumn.Width = 147;
             // detailsBrowser
             this.detailsBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
             this.detailsBrowser.Location = new System.Drawing.Point(0, 0);
             this.detailsBrowser.MinimumSize = new System.Drawing.Size(20, 20);
-            this.detailsBrowser.Name = StringResources.StringTable.nfwofafWuS(20236);
+            this.detailsBrowser.Name = StringResources.StringTable.GetString(20236);
             this.detailsBrowser.Size = new System.Drawing.Size(697, 246);
             this.detailsBrowser.TabIndex = 0;
             // mainMenu
@@ -1362,7 +1362,7 @@ namespace WinContactConveter
             this.fileMenuItem,
             this.helpMenuItem});
             this.mainMenu.Location = new System.Drawing.Point(3, 3);
-            this.mainMenu.Name = StringResources.StringTable.nfwofafWuS(20262);
+            this.mainMenu.Name = StringResources.StringTable.GetString(20262);
             this.mainMenu.Size = new System.Drawing.Size(699, 24);
             this.mainMenu.TabIndex = 4;
             this.mainMenu.Text = "menuStrip1";
@@ -1371,48 +1371,48 @@ namespace WinContactConveter
             this.openMenuItem,
             this.saveMenuItem,
             this.exitMenuItem});
-            this.fileMenuItem.Name = StringResources.StringTable.nfwofafWuS(20286);
+            this.fileMenuItem.Name = StringResources.StringTable.GetString(20286);
             this.fileMenuItem.Size = new System.Drawing.Size(37, 20);
-            this.fileMenuItem.Text = StringResources.StringTable.nfwofafWuS(20332);
+            this.fileMenuItem.Text = StringResources.StringTable.GetString(20332);
             // openMenuItem
-            this.openMenuItem.Name = StringResources.StringTable.nfwofafWuS(20346);
+            this.openMenuItem.Name = StringResources.StringTable.GetString(20346);
             this.openMenuItem.ShowShortcutKeys = false;
             this.openMenuItem.Size = new System.Drawing.Size(98, 22);
-            this.openMenuItem.Text = StringResources.StringTable.nfwofafWuS(20392);
+            this.openMenuItem.Text = StringResources.StringTable.GetString(20392);
             this.openMenuItem.Click += new System.EventHandler(this.OpenMenuItem_Click);
             // saveMenuItem
             this.saveMenuItem.Enabled = false;
-            this.saveMenuItem.Name = StringResources.StringTable.nfwofafWuS(20406);
+            this.saveMenuItem.Name = StringResources.StringTable.GetString(20406);
             this.saveMenuItem.Size = new System.Drawing.Size(98, 22);
-            this.saveMenuItem.Text = StringResources.StringTable.nfwofafWuS(20452);
+            this.saveMenuItem.Text = StringResources.StringTable.GetString(20452);
             this.saveMenuItem.Click += new System.EventHandler(this.SaveMenuItem_Click);
             // exitMenuItem
-            this.exitMenuItem.Name = StringResources.StringTable.nfwofafWuS(20466);
+            this.exitMenuItem.Name = StringResources.StringTable.GetString(20466);
             this.exitMenuItem.Size = new System.Drawing.Size(98, 22);
-            this.exitMenuItem.Text = StringResources.StringTable.nfwofafWuS(6980);
+            this.exitMenuItem.Text = StringResources.StringTable.GetString(6980);
             this.exitMenuItem.Click += new System.EventHandler(this.ExitMenuItem_Click);
             // helpMenuItem
             this.helpMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.aboutMenuItem,
             this.helpTopicsMenuItem,
             this.activationMenuItem});
-            this.helpMenuItem.Name = StringResources.StringTable.nfwofafWuS(20512);
+            this.helpMenuItem.Name = StringResources.StringTable.GetString(20512);
             this.helpMenuItem.Size = new System.Drawing.Size(44, 20);
-            this.helpMenuItem.Text = StringResources.StringTable.nfwofafWuS(20558);
+            this.helpMenuItem.Text = StringResources.StringTable.GetString(20558);
             // aboutMenuItem
-            this.aboutMenuItem.Name = StringResources.StringTable.nfwofafWuS(20572);
+            this.aboutMenuItem.Name = StringResources.StringTable.GetString(20572);
             this.aboutMenuItem.Size = new System.Drawing.Size(166, 22);
-            this.aboutMenuItem.Text = StringResources.StringTable.nfwofafWuS(20622);
+            this.aboutMenuItem.Text = StringResources.StringTable.GetString(20622);
             this.aboutMenuItem.Click += new System.EventHandler(this.AboutMenuItem_Click);
             // helpTopicsMenuItem
-            this.helpTopicsMenuItem.Name = StringResources.StringTable.nfwofafWuS(20638);
+            this.helpTopicsMenuItem.Name = StringResources.StringTable.GetString(20638);
             this.helpTopicsMenuItem.Size = new System.Drawing.Size(166, 22);
-            this.helpTopicsMenuItem.Text = StringResources.StringTable.nfwofafWuS(20696);
+            this.helpTopicsMenuItem.Text = StringResources.StringTable.GetString(20696);
             this.helpTopicsMenuItem.Click += new System.EventHandler(this.HelpTopicsMenuItem_Click);
             // activationMenuItem
-            this.activationMenuItem.Name = StringResources.StringTable.nfwofafWuS(20726);
+            this.activationMenuItem.Name = StringResources.StringTable.GetString(20726);
             this.activationMenuItem.Size = new System.Drawing.Size(166, 22);
-            this.activationMenuItem.Text = StringResources.StringTable.nfwofafWuS(7110);
+            this.activationMenuItem.Text = StringResources.StringTable.GetString(7110);
             this.activationMenuItem.Click += new System.EventHandler(this.ActivationMenuItem_Click);
             // Form1
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -1422,12 +1422,12 @@ namespace WinContactConveter
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.toolStrip);
             this.Controls.Add(this.mainMenu);
-            this.Icon = ((System.Drawing.Icon)(Resources.GetObject(StringResources.StringTable.nfwofafWuS(1624))));
+            this.Icon = ((System.Drawing.Icon)(Resources.GetObject(StringResources.StringTable.GetString(1624))));
             this.Name = "Form1";
             this.Opacity = 0.99D;
             this.Padding = new System.Windows.Forms.Padding(3);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = StringResources.StringTable.nfwofafWuS(8230);
+            this.Text = StringResources.StringTable.GetString(8230);
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Form1_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
