@@ -9,43 +9,43 @@ namespace WinContactConveter.Properties
     internal static class Resources
     {
         /// <summary>The About button's image.</summary>
-        internal static Bitmap GetImageOne()
+        internal static Bitmap GetAboutImage()
         {
             return new Bitmap(32, 32);
         }
 
         /// <summary>The Buy button's image.</summary>
-        internal static Bitmap GetImageTwo()
+        internal static Bitmap GetBuyImage()
         {
             return new Bitmap(32, 32);
         }
 
         /// <summary>The starter window's logo.</summary>
-        internal static Bitmap GetImageThree()
+        internal static Bitmap GetLogoImage()
         {
             return new Bitmap(177, 70);
         }
 
         /// <summary>The Exit button's image.</summary>
-        internal static Bitmap GetImageFour()
+        internal static Bitmap GetExitImage()
         {
             return new Bitmap(32, 32);
         }
 
         /// <summary>The Open button's image.</summary>
-        internal static Bitmap GetImageFive()
+        internal static Bitmap GetOpenImage()
         {
             return new Bitmap(32, 32);
         }
 
         /// <summary>The Save button's image.</summary>
-        internal static Bitmap GetImageSix()
+        internal static Bitmap GetSaveImage()
         {
             return new Bitmap(32, 32);
         }
 
         /// <summary>The starter window's badge.</summary>
-        internal static Bitmap GetImageSeven()
+        internal static Bitmap GetBadgeImage()
         {
             return new Bitmap(177, 27);
         }

@@ -1220,7 +1220,7 @@ namespace WinContactConveter
             this.toolStrip.TabIndex = 1;
             this.toolStrip.Text = "toolStrip1";
             // openButton
-            this.openButton.Image = global::WinContactConveter.Properties.Resources.GetImageFive();
+            this.openButton.Image = global::WinContactConveter.Properties.Resources.GetOpenImage();
             this.openButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.openButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.openButton.Name = StringResources.StringTable.GetString(19466);
@@ -1232,7 +1232,7 @@ namespace WinContactConveter
             this.separator1.Name = StringResources.StringTable.GetString(19514);
             this.separator1.Size = new System.Drawing.Size(6, 62);
             // saveButton
-            this.saveButton.Image = global::WinContactConveter.Properties.Resources.GetImageSix();
+            this.saveButton.Image = global::WinContactConveter.Properties.Resources.GetSaveImage();
             this.saveButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.saveButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.saveButton.Name = StringResources.StringTable.GetString(19556);
@@ -1256,7 +1256,7 @@ namespace WinContactConveter
             this.separator3.Name = StringResources.StringTable.GetString(19696);
             this.separator3.Size = new System.Drawing.Size(6, 62);
             // aboutButton
-            this.aboutButton.Image = global::WinContactConveter.Properties.Resources.GetImageOne();
+            this.aboutButton.Image = global::WinContactConveter.Properties.Resources.GetAboutImage();
             this.aboutButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.aboutButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.aboutButton.Name = StringResources.StringTable.GetString(19738);
@@ -1268,7 +1268,7 @@ namespace WinContactConveter
             this.separator4.Name = StringResources.StringTable.GetString(19788);
             this.separator4.Size = new System.Drawing.Size(6, 62);
             // buyButton
-            this.buyButton.Image = global::WinContactConveter.Properties.Resources.GetImageTwo();
+            this.buyButton.Image = global::WinContactConveter.Properties.Resources.GetBuyImage();
             this.buyButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.buyButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.buyButton.Name = StringResources.StringTable.GetString(19830);
@@ -1280,7 +1280,7 @@ namespace WinContactConveter
             this.separator5.Name = StringResources.StringTable.GetString(19866);
             this.separator5.Size = new System.Drawing.Size(6, 62);
             // exitButton
-            this.exitButton.Image = global::WinContactConveter.Properties.Resources.GetImageFour();
+            this.exitButton.Image = global::WinContactConveter.Properties.Resources.GetExitImage();
             this.exitButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.exitButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.exitButton.Name = StringResources.StringTable.GetString(19908);

@@ -98,7 +98,7 @@ namespace WinContactConveter
             // 
             // BadgePictureBox
             // 
-            this.BadgePictureBox.Image = global::WinContactConveter.Properties.Resources.GetImageSeven();
+            this.BadgePictureBox.Image = global::WinContactConveter.Properties.Resources.GetBadgeImage();
             this.BadgePictureBox.Location = new System.Drawing.Point(485, 110);
             this.BadgePictureBox.Name = "BadgePictureBox";
             this.BadgePictureBox.Size = new System.Drawing.Size(177, 27);
@@ -108,7 +108,7 @@ namespace WinContactConveter
             // 
             // LogoPictureBox
             // 
-            this.LogoPictureBox.Image = global::WinContactConveter.Properties.Resources.GetImageThree();
+            this.LogoPictureBox.Image = global::WinContactConveter.Properties.Resources.GetLogoImage();
             this.LogoPictureBox.Location = new System.Drawing.Point(485, 34);
             this.LogoPictureBox.Name = "LogoPictureBox";
             this.LogoPictureBox.Size = new System.Drawing.Size(177, 70);
