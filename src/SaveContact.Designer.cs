@@ -267,7 +267,7 @@ namespace WinContactConveter
             this.Controls.Add(OutPutFilePathGroup);
             this.Controls.Add(label3);
             this.Controls.Add(ExportGroup);
-            Icon = ((System.Drawing.Icon)(resources.GetObject("$this.MelteRenImportIcon")));
+            Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "SaveContact";
             this.Text = "Phone Contact Convertor Import Tool";
             this.Load += new System.EventHandler(this.SaveContact_Load);
