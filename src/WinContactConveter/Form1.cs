@@ -535,7 +535,7 @@ namespace WinContactConveter
                         {
 
 
-                            #region occodata
+                            #region Details page
 
                             {
                                 sHtmlData = StringResources.StringTable.GetString(8650);
@@ -838,7 +838,7 @@ namespace WinContactConveter
                                 }
 
                             }
-                            #endregion occodata
+                            #endregion Details page
 
 
                             return;
