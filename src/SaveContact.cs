@@ -206,8 +206,7 @@ namespace WinContactConveter
                 {
                     Redemption.RDOFolder folder = RedemptionObject.PickFolder(null, "Select Contacts Folder", null, null, null);
                     ////get current outlook store name based on outlook folder selection
-                    Redemption.RDOFolder rdoCurrentFolder = folder;
-                    for (Redemption.RDOFolder rdoParentFolder = rdoCurrentFolder; rdoParentFolder.Parent != null; rdoParentFolder = rdoParentFolder.Parent)
+                    for (Redemption.RDOFolder rdoParentFolder = folder; rdoParentFolder.Parent != null; rdoParentFolder = rdoParentFolder.Parent)
                     {
                         string strCurrentFolderName = rdoParentFolder.Name;
                         if (strCurrentFolderName == folder.Store.IPMRootFolder.Name.ToString())

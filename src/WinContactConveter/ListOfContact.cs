@@ -39,11 +39,8 @@ namespace WinContactConveter
         /// <returns></returns>
         public int Add(ContactDetails NewItem)
         {
-            ContactDetails Tempo = new ContactDetails(); //Create a temporary object that will be a copy of the contact object that we are adding to the list
-
-            Tempo = NewItem; //Assign the contact object to the temporary object
-            Tempo.Next = Head; //Assign the Next property of the Temporary object to be the "Head" it will insert the Tempo object itself into the first node
-            Head = Tempo; //Assign the Tempo object to be the new "Head" pointer of the list
+            NewItem.Next = Head; //Assign the Next property of the new object to be the "Head" it will insert the new object itself into the first node
+            Head = NewItem; //Assign the new object to be the new "Head" pointer of the list
             return _count++; //We then can increment the counter to say we have an additional object in the link list
 
 
