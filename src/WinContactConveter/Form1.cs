@@ -350,9 +350,9 @@ namespace WinContactConveter
                     this.softwareMode = "Demo";
                     this.Text = StringResources.StringTable.GetString(8230);
                 }
-                catch (Exception eX09)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(eX09.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
@@ -362,9 +362,9 @@ namespace WinContactConveter
                     this.softwareMode = "";
                     this.Text = StringResources.StringTable.GetString(8372);
                 }
-                catch (Exception eX1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(eX1.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
