@@ -1157,7 +1157,7 @@ namespace WinContactConveter
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager Resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.openButton = new System.Windows.Forms.ToolStripButton();
             this.separator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -1295,7 +1295,7 @@ namespace WinContactConveter
             this.statusStrip.TabIndex = 2;
             this.statusStrip.Text = StringResources.StringTable.GetString(19944);
             // imageList
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(Resources.GetObject(StringResources.StringTable.GetString(19972))));
+            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringResources.StringTable.GetString(19972))));
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, StringResources.StringTable.GetString(20020));
             // splitContainer
@@ -1422,7 +1422,7 @@ namespace WinContactConveter
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.toolStrip);
             this.Controls.Add(this.mainMenu);
-            this.Icon = ((System.Drawing.Icon)(Resources.GetObject(StringResources.StringTable.GetString(1624))));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringResources.StringTable.GetString(1624))));
             this.Name = "Form1";
             this.Opacity = 0.99D;
             this.Padding = new System.Windows.Forms.Padding(3);
