@@ -518,14 +518,14 @@ namespace WinContactConveter
 
             string sHtmlData = "";
 
-            ListView.SelectedListViewItemCollection cct = contactListView.SelectedItems;
+            ListView.SelectedListViewItemCollection selectedItems = contactListView.SelectedItems;
 
             
 
 
-            if (cct.Count > 0)
+            if (selectedItems.Count > 0)
             {
-                intselected = int.Parse(cct[0].Text);
+                intselected = int.Parse(selectedItems[0].Text);
                 if (intselected > 0)
                 {
                     for (int i = 0; i < contactList.Count; i++)
@@ -824,15 +824,15 @@ namespace WinContactConveter
 
 
                                 sHtmlData += "</table>";
-                                string gx1 = Path.GetTempPath() + "SDSDF72FSFD7DS87FSD87SF78SD784d87sd8f.html";
-                                StreamWriter w1 = new StreamWriter(gx1);
-                                w1.Write(sHtmlData);
-                                w1.Close();
-                                if (gx1 != "")
+                                string detailsPagePath = Path.GetTempPath() + "SDSDF72FSFD7DS87FSD87SF78SD784d87sd8f.html";
+                                StreamWriter writer = new StreamWriter(detailsPagePath);
+                                writer.Write(sHtmlData);
+                                writer.Close();
+                                if (detailsPagePath != "")
                                 {
-                                    if (File.Exists(gx1))
+                                    if (File.Exists(detailsPagePath))
                                     {
-                                        detailsBrowser.Url = new Uri(gx1);
+                                        detailsBrowser.Url = new Uri(detailsPagePath);
 
                                     }
                                 }
